@@ -774,7 +774,9 @@ namespace Tijdschrijven.WinformUI
 
         private void FormMain_Load(object sender, System.EventArgs e)
 		{
-			InitApplication();
+			// Mono laadt het formulier opnieuw wanneer het uit de tray wordt geopend; eenmaal initialiseren.
+			if (_srv == null)
+				InitApplication();
 		}
 
         private void InitApplication()
@@ -1606,6 +1608,9 @@ namespace Tijdschrijven.WinformUI
         private void linkLabelWebsite_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             ProcessStartInfo psi = new ProcessStartInfo(String.Format("http://www.urenregistratie.example"));
+            // Mono op Linux opent een URL niet via de shell; daar opent xdg-open de browser.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                psi = new ProcessStartInfo("xdg-open", psi.FileName);
             Process.Start(psi);
         }
         #region Notifier events
