@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tijdschrijven.WinformUI.Tests
+{
+    /// <summary>
+    /// Builds the stand-in timesheet service from stubs/, starts it on a free localhost port for the
+    /// tests and stops it afterwards.
+    /// </summary>
+    public sealed class StandIn : IDisposable
+    {
+        public static readonly string Root = FindRoot();
+        private static readonly string Project = Path.Combine(Root, "stubs", "TimesheetService");
+        private readonly List<Process> _processes = new List<Process>();
+
+        public string Url { get; private set; }
+
+        public StandIn()
+        {
+            Run("dotnet", "build \"" + Project + "\" -nologo -v q");
+            Url = Start();
+        }
+
+        /// <summary>Starts one more stand-in with extra configuration arguments and returns its URL.</summary>
+        public string Start(string arguments = "")
+        {
+            int port;
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            string bin = Path.Combine(Project, "bin", "Debug", "net10.0");
+            var psi = new ProcessStartInfo("dotnet", "TimesheetService.dll --urls http://localhost:" + port + " " + arguments)
+            {
+                WorkingDirectory = bin,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            var process = Process.Start(psi);
+            process.OutputDataReceived += (s, e) => { };
+            process.ErrorDataReceived += (s, e) => { };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            _processes.Add(process);
+
+            string url = "http://localhost:" + port + "/Service.asmx";
+            var deadline = DateTime.Now.AddSeconds(60);
+            while (true)
+            {
+                try
+                {
+                    if (new Service.Service { Url = url }.TestWebservice(0)) return url;
+                }
+                catch (Exception) when (DateTime.Now < deadline && !process.HasExited)
+                {
+                    Thread.Sleep(250);
+                }
+            }
+        }
+
+        public Service.Service Client()
+        {
+            return new Service.Service { Url = Url };
+        }
+
+        public void Dispose()
+        {
+            foreach (var process in _processes)
+            {
+                if (!process.HasExited) process.Kill();
+                process.WaitForExit(5000);
+            }
+        }
+
+        private static void Run(string file, string arguments)
+        {
+            var process = Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false });
+            process.WaitForExit();
+            if (process.ExitCode != 0) throw new InvalidOperationException(file + " " + arguments + " failed");
+        }
+
+        private static string FindRoot()
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(dir.FullName, "stubs")))
+                dir = dir.Parent;
+            return dir.FullName;
+        }
+    }
+
+    [CollectionDefinition("stand-in")]
+    public class StandInCollection : ICollectionFixture<StandIn> { }
+}
