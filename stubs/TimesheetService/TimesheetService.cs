@@ -181,7 +181,7 @@ public class TimesheetService
         lock (_lock)
         {
             var taak = _seed.Taken.FirstOrDefault(t => t.Id == taakId);
-            if (taak == null || duur <= 0) return false;
+            if (taak == null) return false;
             _activiteiten.Add(new Activiteit { Gebruiker = g.Naam, Taak = taak, Omschrijving = omschrijving ?? "", Start = datum.Date, Eind = datum.Date.AddMinutes(duur) });
             return true;
         }

@@ -3,8 +3,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -278,11 +276,7 @@ namespace Tijdschrijven.WinformUI.Tests
         [Fact]
         public void Offline_work_is_kept_and_synchronised_when_the_server_is_back()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            string unreachable = "http://localhost:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/Service.asmx";
-            listener.Stop();
-
+            string unreachable = StandIn.Unreachable();
             string dir = TestApp.NewDir();
             TestApp.Run(_server.Url, dir, a => a.Click("toolStripMenuItemClose"), TestApp.Login("beheerder", "geheim"));
 
@@ -341,7 +335,7 @@ namespace Tijdschrijven.WinformUI.Tests
         [Fact]
         public void Website_link_opens_the_browser()
         {
-            string bin = TestApp.NewDir();
+            string bin = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "tijdschrijven-tests", Guid.NewGuid().ToString("N"))).FullName;
             string opened = Path.Combine(bin, "opened");
             File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
             Process.Start("chmod", "+x '" + Path.Combine(bin, "xdg-open") + "'").WaitForExit();

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using Xunit;
 
 namespace Tijdschrijven.WinformUI.Tests
@@ -64,11 +62,7 @@ namespace Tijdschrijven.WinformUI.Tests
         [Fact]
         public void Offline_start_closes_the_running_row_and_today_is_totalled()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            string unreachable = "http://localhost:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/Service.asmx";
-            listener.Stop();
-
+            string unreachable = StandIn.Unreachable();
             TestApp.Run(unreachable, TestApp.NewDir(), a =>
             {
                 DateTime now = DateTime.Now;

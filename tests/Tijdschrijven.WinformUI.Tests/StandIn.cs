@@ -32,12 +32,7 @@ namespace Tijdschrijven.WinformUI.Tests
         /// <summary>Starts one more stand-in with extra configuration arguments and returns its URL.</summary>
         public string Start(string arguments = "")
         {
-            int port;
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
+            int port = FreePort();
             string bin = Path.Combine(Project, "bin", "Debug", "net10.0");
             var psi = new ProcessStartInfo("dotnet", "TimesheetService.dll --urls http://localhost:" + port + " " + arguments)
             {
@@ -66,6 +61,21 @@ namespace Tijdschrijven.WinformUI.Tests
                     Thread.Sleep(250);
                 }
             }
+        }
+
+        /// <summary>A localhost URL where no service listens.</summary>
+        public static string Unreachable()
+        {
+            return "http://localhost:" + FreePort() + "/Service.asmx";
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         public Service.Service Client()
