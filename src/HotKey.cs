@@ -13,11 +13,8 @@ namespace Tijdschrijven.WinformUI
         [Flags]
         public enum KeyModifiers
         {
-            None    = 0,
-            Alt     = 1,
-            Control = 2,
-            Shift   = 4,
-            Windows = 8
+            None = 0,
+            Alt  = 1
         }
 
         private const int WM_HOTKEY = 0x0312;
