@@ -185,6 +185,8 @@ namespace Tijdschrijven.WinformUI
 			if( disposing && components != null )
 			{
 				components.Dispose();
+				// Mono voegt de NotifyIcon niet aan components toe; zonder Dispose ruimt de finalizer hem op na het sluiten van de display.
+				notifyIconTijdschrijven.Dispose();
 			}
 			base.Dispose( disposing );
 		}
