@@ -890,11 +890,12 @@ namespace Tijdschrijven.WinformUI
 
         private void SetFormPos()
         {
-            Height      = FormHeight;
-            Width       = FormWidth;
+            // FormWidth en FormHeight horen bij het ontwerp-lettertype (6 x 13); schaal mee zoals AutoScaleMode.Font de controls schaalt.
+            Height      = (int)Math.Round(FormHeight * CurrentAutoScaleDimensions.Height / 13F);
+            Width       = (int)Math.Round(FormWidth  * CurrentAutoScaleDimensions.Width  / 6F);
 
-            Left = (Screen.PrimaryScreen.WorkingArea.Width   - FormWidth);
-            Top  = (Screen.PrimaryScreen.WorkingArea.Height  - FormHeight);
+            Left = (Screen.PrimaryScreen.WorkingArea.Width   - Width);
+            Top  = (Screen.PrimaryScreen.WorkingArea.Height  - Height);
         }
 
 		/// <summary>
@@ -1630,8 +1631,9 @@ namespace Tijdschrijven.WinformUI
         /// </summary>
         private void toolStripMenuItemOpen_Click(object sender, System.EventArgs e)
         {
-            SetFormPos();
+            // Mono maakt het venster bij ShowInTaskbar opnieuw aan op de standaardplaats; daarna pas positioneren.
             this.ShowInTaskbar  = true;
+            SetFormPos();
             this.Visible        = true;
             this.WindowState    = FormWindowState.Normal;
             this.BringToFront();

@@ -181,6 +181,7 @@ namespace Tijdschrijven.WinformUI.Tests
                 a.Open();
                 a.Select("cmbProject", 11);
                 Assert.True(a.Field<Button>("btnAddTaak").Enabled);
+                Assert.True(a.Form.ClientRectangle.Contains(a.Field<Button>("btnAddTaak").Bounds), "'+' lies outside the window");
                 a.Answer(f =>
                 {
                     TestApp.Find(f, "txtNaam").Text = "x";
@@ -347,6 +348,7 @@ namespace Tijdschrijven.WinformUI.Tests
                 {
                     a.Open();
                     var link = a.Field<LinkLabel>("linkLabelWebsite");
+                    Assert.True(link.Bottom <= a.Field<StatusStrip>("statusStrip1").Top && a.Form.ClientRectangle.Contains(link.Bounds), "the link lies under the status bar");
                     a.Call("linkLabelWebsite_LinkClicked", link, new LinkLabelLinkClickedEventArgs(link.Links[0]));
                     a.Pump(() => File.Exists(opened) && File.ReadAllText(opened).Length > 0);
                 }, TestApp.Login("beheerder", "geheim"));
