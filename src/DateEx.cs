@@ -112,6 +112,9 @@ namespace Tijdschrijven.WinformUI
             int year = dt.Year;
             int weeknr = ISOWeekNumber(dt);
             int weekday = WeekDay(dt);
+            // late December can lie in week 1 of the next year, early January in the last week of the previous year.
+            if (weeknr == 1 && dt.Month == 12) year++;
+            else if (weeknr >= 52 && dt.Month == 1) year--;
             ret = year.ToString("d0") + "-" + weeknr.ToString("d0") + "-" + weekday.ToString("d0");
             return ret;
         }
@@ -122,10 +125,10 @@ namespace Tijdschrijven.WinformUI
 
             GregorianCalendar cal = new GregorianCalendar(GregorianCalendarTypes.USEnglish);
             DateTime result;
-            // calculate a date in the specified year.
-            result = new DateTime(Year, 1, 1);
-            // add weeks to the date.
-            result = cal.AddWeeks(result, Week);
+            // January 4 always lies in week 1 of the specified year.
+            result = new DateTime(Year, 1, 4);
+            // add the weeks after week 1 to the date.
+            result = cal.AddWeeks(result, Week - 1);
 
             while (cal.GetDayOfWeek(result) != DayOfWeek.Monday)
                 result = result.AddDays(-1);

@@ -35,6 +35,15 @@ namespace Tijdschrijven.WinformUI.Tests
         }
 
         [Fact]
+        public void An_ISO_week_starts_on_its_monday()
+        {
+            Assert.Equal(new DateTime(2024, 1, 1), DateEx.GetFirstDayInWeek(2024, 1));
+            Assert.Equal(new DateTime(2025, 12, 29), DateEx.GetFirstDayInWeek(2026, 1));
+            Assert.Equal(new DateTime(2021, 1, 4), DateEx.GetFirstDayInWeek(2021, 1));
+            Assert.Equal(new DateTime(2026, 12, 18), DateEx.GetDayInWeek(2026, 51, 5));
+        }
+
+        [Fact]
         public void Versions_compare_per_part()
         {
             Assert.True(Common.VersionToInt("0.8") < Common.VersionToInt("0.9"));
