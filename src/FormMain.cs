@@ -1060,6 +1060,15 @@ namespace Tijdschrijven.WinformUI
 				{
                     CursorWait();
 					_klanten    = _srv.GetKlanten(_gebruiker, _wachtwoord, CLIENTID);
+                    _klanten.WriteXml(Common.GetPath("klant.xml"));
+		
+					_projecten  = _srv.GetProjectenEx(_gebruiker, _wachtwoord, -1, CLIENTID);
+                    _projecten.WriteXml(Common.GetPath("project.xml"));
+		
+					_taken      = _srv.GetTaken(_gebruiker, _wachtwoord, -1, CLIENTID);
+                    _taken.WriteXml(Common.GetPath("taak.xml"));
+
+					_version    = _srv.GetKPTVersie(_gebruiker, _wachtwoord, CLIENTID);
 				}
 				catch (Exception Ex)
 				{
@@ -1069,15 +1078,6 @@ namespace Tijdschrijven.WinformUI
                     CursorDefault();
                     return;
 				}
-                _klanten.WriteXml(Common.GetPath("klant.xml"));
-		
-				_projecten  = _srv.GetProjectenEx(_gebruiker, _wachtwoord, -1, CLIENTID);
-                _projecten.WriteXml(Common.GetPath("project.xml"));
-		
-				_taken      = _srv.GetTaken(_gebruiker, _wachtwoord, -1, CLIENTID);
-                _taken.WriteXml(Common.GetPath("taak.xml"));
-
-				_version    = _srv.GetKPTVersie(_gebruiker, _wachtwoord, CLIENTID);
                 CursorDefault();
             }
 			else
@@ -1362,6 +1362,7 @@ namespace Tijdschrijven.WinformUI
                 {
                     CursorDefault();
                     MessageBox.Show(String.Format("Fout bij synchroniseren met urenregistratie.example. {0}", Ex.Message), "Urenregistratie.example");
+                    return;
                 }
                 CursorDefault();
 
@@ -1554,6 +1555,7 @@ namespace Tijdschrijven.WinformUI
                         row["Eind"] = System.DateTime.Now;
 
                 _offlineActiviteiten.WriteXml(Common.GetPath("activiteiten.xml"));
+                ToonHuidigeTaak();
             }
         }
         

@@ -281,6 +281,13 @@ namespace Tijdschrijven.WinformUI.Tests
             string dir = TestApp.NewDir();
             TestApp.Run(_server.Url, dir, a => a.Click("toolStripMenuItemClose"), TestApp.Login("beheerder", "geheim"));
 
+            using (var network = new FlakyNetwork(_server.Url, "GetProjectenEx"))
+                TestApp.Run(network.Url, dir, a =>
+                {
+                    Assert.Equal("Offline", a.Field<ToolStripStatusLabel>("toolStripStatusOnlineStatus").Text);
+                    Assert.NotEmpty(a.Items("cmbProject"));
+                });
+
             var app = TestApp.Run(unreachable, dir, a =>
             {
                 Assert.Equal("Offline", a.Field<ToolStripStatusLabel>("toolStripStatusOnlineStatus").Text);
@@ -297,6 +304,7 @@ namespace Tijdschrijven.WinformUI.Tests
                 Assert.Equal(DBNull.Value, a.Read("activiteiten.xml", "activiteit.xsd").Tables[0].Rows[0]["Eind"]);
                 a.Click("btnStop");
                 Assert.NotEqual(DBNull.Value, a.Read("activiteiten.xml", "activiteit.xsd").Tables[0].Rows[0]["Eind"]);
+                Assert.Equal("", a.Field<Label>("lblCurrentActivity").Text);
 
                 int before = a.Vandaag();
                 a.Field<RadioButton>("radioButtonUren").Checked = true;
@@ -308,13 +316,25 @@ namespace Tijdschrijven.WinformUI.Tests
                 Assert.Equal(45, ((DateTime)uren["Eind"] - (DateTime)uren["Start"]).TotalMinutes);
                 Assert.Equal(before + 45, a.Vandaag());
 
+                using (var network = new FlakyNetwork(_server.Url, "SyncActiviteiten"))
+                {
+                    a.Field<Service.Service>("_srv").Url = network.Url;
+                    a.Call("timerCheckConnection_Tick", null, EventArgs.Empty);
+                    a.Pump(() => a.Field<ToolStripStatusLabel>("toolStripStatusOnlineStatus").Text == "Online");
+                }
+                Assert.Equal(2, a.Read("activiteiten.xml", "activiteit.xsd").Tables[0].Rows.Count);
+                a.Field<Service.Service>("_srv").Url = unreachable;
+                a.Click("toolStripMenuItemRefresh");
+                Assert.Equal("Offline", a.Field<ToolStripStatusLabel>("toolStripStatusOnlineStatus").Text);
+
                 a.Field<Service.Service>("_srv").Url = _server.Url;
                 a.Call("timerCheckConnection_Tick", null, EventArgs.Empty);
                 a.Pump(() => !File.Exists(a.Path("activiteiten.xml")));
                 Assert.Equal("Online", a.Field<ToolStripStatusLabel>("toolStripStatusOnlineStatus").Text);
             });
 
-            Assert.Single(app.Messages);
+            Assert.Equal(2, app.Messages.Count);
+            Assert.StartsWith("Fout bij synchroniseren met urenregistratie.example.", app.Messages[1]);
             var recent = _server.Client().GetMRActiviteiten("beheerder", "geheim", 0).Rows.Cast<DataRow>().Take(2).ToList();
             Assert.Equal(new object[] { 201, 201 }, recent.Select(r => r["TaakId"]));
             Assert.Equal(new object[] { "offline uren", "offline" }, recent.Select(r => r["Omschrijving"]));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -69,7 +70,7 @@ namespace Tijdschrijven.WinformUI.Tests
             return "http://localhost:" + FreePort() + "/Service.asmx";
         }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -105,6 +106,70 @@ namespace Tijdschrijven.WinformUI.Tests
             while (!Directory.Exists(Path.Combine(dir.FullName, "stubs")))
                 dir = dir.Parent;
             return dir.FullName;
+        }
+    }
+
+    /// <summary>
+    /// A connection to the stand-in that passes the client's calls on, and drops the connection of
+    /// the operations it is given, as a network that fails between two calls does.
+    /// </summary>
+    public sealed class FlakyNetwork : IDisposable
+    {
+        private readonly HttpListener _listener = new HttpListener();
+        private readonly string _target;
+        private readonly string[] _drop;
+
+        public string Url { get; }
+
+        public FlakyNetwork(string target, params string[] drop)
+        {
+            _target = target;
+            _drop = drop;
+            int port = StandIn.FreePort();
+            _listener.Prefixes.Add("http://localhost:" + port + "/");
+            _listener.Start();
+            Url = "http://localhost:" + port + "/Service.asmx";
+            _listener.BeginGetContext(Pass, null);
+        }
+
+        private void Pass(IAsyncResult result)
+        {
+            HttpListenerContext context;
+            try
+            {
+                context = _listener.EndGetContext(result);
+                _listener.BeginGetContext(Pass, null);
+            }
+            catch (Exception) when (!_listener.IsListening)
+            {
+                return;
+            }
+            string action = context.Request.Headers["SOAPAction"] ?? "";
+            if (_drop.Any(operation => action.Trim('"').EndsWith("/" + operation)))
+            {
+                context.Response.Abort();
+                return;
+            }
+            var request = (HttpWebRequest)WebRequest.Create(_target);
+            request.Method = context.Request.HttpMethod;
+            request.ContentType = context.Request.ContentType;
+            request.Headers["SOAPAction"] = action;
+            using (var body = request.GetRequestStream()) context.Request.InputStream.CopyTo(body);
+            HttpWebResponse response;
+            try { response = (HttpWebResponse)request.GetResponse(); }
+            catch (WebException ex) when (ex.Response != null) { response = (HttpWebResponse)ex.Response; }
+            using (response)
+            {
+                context.Response.StatusCode = (int)response.StatusCode;
+                context.Response.ContentType = response.ContentType;
+                response.GetResponseStream().CopyTo(context.Response.OutputStream);
+            }
+            context.Response.Close();
+        }
+
+        public void Dispose()
+        {
+            _listener.Close();
         }
     }
 
