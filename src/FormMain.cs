@@ -1126,6 +1126,7 @@ namespace Tijdschrijven.WinformUI
                     }
                     catch
                     {
+                        CursorDefault();
                         _online = false;
                         ToonHuidigeDuur();
                         return;
@@ -1184,11 +1185,6 @@ namespace Tijdschrijven.WinformUI
         /// </summary>
         private void ToonHuidigeTaak()
         {
-            _currentKlantNaam    = "";
-            _currentProjectNaam  = "";
-            _currentTaakNaam     = "";
-            _currentOmschrijving = "";
-
             if (_online)
             {
                 DataSet set = null;
@@ -1205,6 +1201,11 @@ namespace Tijdschrijven.WinformUI
                     return;
                 }
                 CursorDefault();
+
+                _currentKlantNaam    = "";
+                _currentProjectNaam  = "";
+                _currentTaakNaam     = "";
+                _currentOmschrijving = "";
 
                 if (set.Tables[0].Rows.Count == 1)
                 {
@@ -1268,6 +1269,9 @@ namespace Tijdschrijven.WinformUI
                     _currentKlantId         = (int)rows[0]["KlantId"];
                     _currentProjectId       = (int)rows[0]["ProjectId"];
                     _currentTaakId          = (int)rows[0]["TaakId"];
+                    _currentKlantNaam       = (string)rows[0]["KlantNaam"];
+                    _currentProjectNaam     = (string)rows[0]["ProjectNaam"];
+                    _currentTaakNaam        = (string)rows[0]["TaakNaam"];
                     _currentOmschrijving    = (string)rows[0]["Opmerkingen"];
 
                     pictureBoxTijdLoopt.Visible = true;
@@ -2051,9 +2055,9 @@ namespace Tijdschrijven.WinformUI
                 {
                     string value;
                     if (_klantEnabled)
-                        value = String.Format("{1} ({0}) {2} - {3}", (string)row["Klant"], (string)row["Project"], (string)row["Taak"], (string)row["Omschrijving"]);
+                        value = String.Format("{1} ({0}) {2} - {3}", row["Klant"], row["Project"], row["Taak"], row["Omschrijving"]);
                     else
-                        value = String.Format("{1} ({0}) - {2}", (string)row["Project"], (string)row["Taak"], (string)row["Omschrijving"]);
+                        value = String.Format("{1} ({0}) - {2}", row["Project"], row["Taak"], row["Omschrijving"]);
 
                     ListViewItem item = listViewActiviteiten.Items.Add(value);
                     item.Tag = row;
@@ -2071,12 +2075,12 @@ namespace Tijdschrijven.WinformUI
             {
                 DataRow row = (DataRow)listViewActiviteiten.SelectedItems[0].Tag;
                 int     taakId      = (int)row["TaakId"];
-                string  omschrijving= (string)row["Omschrijving"];
+                string  omschrijving= Convert.ToString(row["Omschrijving"]);
                 int     klantId     = (int)row["KlantId"];
-                string  klant       = (string)row["Klant"];
+                string  klant       = Convert.ToString(row["Klant"]);
                 int     projectId   = (int)row["ProjectId"];
-                string  project     = (string)row["Project"];
-                string  taak        = (string)row["Taak"];
+                string  project     = Convert.ToString(row["Project"]);
+                string  taak        = Convert.ToString(row["Taak"]);
 
                 StartActiviteit(taakId, omschrijving, klantId, klant, projectId, project, taak);
             }
