@@ -144,7 +144,7 @@ namespace Tijdschrijven.WinformUI.Tests
         /// <summary>Clicks a button or menu item of FormMain.</summary>
         public void Click(string name)
         {
-            object control = typeof(FormMain).GetField(name, Private).GetValue(Form);
+            object control = Field<object>(name);
             if (control is ToolStripItem) ((ToolStripItem)control).PerformClick();
             else ((Button)control).PerformClick();
         }
