@@ -39,7 +39,7 @@ namespace Tijdschrijven.WinformUI
 		private string _currentTaakNaam       = "";
         private string _currentOmschrijving   = "";
 
-		private int    _besteedUren           = 0;
+		private int    _besteedMinuten        = 0;
 
         // einde huidige registratie
         
@@ -979,7 +979,7 @@ namespace Tijdschrijven.WinformUI
                             _wachtwoord = "";
                         }
                         _version = (int)set.Tables[0].Rows[0]["KPTVersion"];
-                        _besteedUren = (int)set.Tables[0].Rows[0]["BesteedMinuten"];
+                        _besteedMinuten = (int)set.Tables[0].Rows[0]["BesteedMinuten"];
                         _besteedDatum = (System.DateTime)set.Tables[0].Rows[0]["BesteedDatum"];
                         if (set.Tables[0].Rows[0]["KlantMode"] != System.DBNull.Value)
                             _klantMode = (string)set.Tables[0].Rows[0]["KlantMode"] == "true";
@@ -1000,7 +1000,7 @@ namespace Tijdschrijven.WinformUI
                     _gebruiker = "";
                     _wachtwoord = "";
                     _version = 0;
-                    _besteedUren = 0;
+                    _besteedMinuten = 0;
                     _besteedDatum = System.DateTime.Now;
 
                     // default settings
@@ -1031,7 +1031,7 @@ namespace Tijdschrijven.WinformUI
 				row["Username"]             = _gebruiker;
 				row["Password"]             = Encryption.Encrypt(_wachtwoord);
 				row["KPTVersion"]           = _version;
-				row["BesteedMinuten"]       = _besteedUren;
+				row["BesteedMinuten"]       = _besteedMinuten;
                 row["BesteedDatum"]         = _besteedDatum;
                 row["KlantMode"]            = _klantMode ? "true" : "false";
                 row["RegistratieType"]      = _registratieType.ToString();
@@ -1146,9 +1146,9 @@ namespace Tijdschrijven.WinformUI
                         if (cmbProject.SelectedIndex != -1)
                             projectId = (int)cmbProject.SelectedValue;
 				
-                        int takaId = -1;
+                        int taakId = -1;
                         if (cmbTaak.SelectedIndex != -1)
-                            takaId = (int)cmbTaak.SelectedValue;
+                            taakId = (int)cmbTaak.SelectedValue;
 				
                         GetKlanten();
                         if (klantId != -1) cmbKlant.SelectedValue = klantId;
@@ -1157,7 +1157,7 @@ namespace Tijdschrijven.WinformUI
                         if (projectId != -1) cmbProject.SelectedValue = projectId;
 				
                         GetTaken();
-                        if (takaId != -1) cmbTaak.SelectedValue = takaId;
+                        if (taakId != -1) cmbTaak.SelectedValue = taakId;
                     }
 
                     // elke 3 keer ; 3 min MRA refresh
@@ -1318,14 +1318,14 @@ namespace Tijdschrijven.WinformUI
 
                 lblCurrentDuration.Text = String.Format("Vandaag: {0} uur", DateEx.MinutesToString(minutes));
 
-                _besteedUren  = minutes;
-                _besteedDatum = DateTime.Now;
+                _besteedMinuten = minutes;
+                _besteedDatum   = DateTime.Now;
             }
             else
             {
                 int total = 0;
                 if (_besteedDatum.Date == DateTime.Today)
-                    total = _besteedUren;
+                    total = _besteedMinuten;
 
                 total += OfflineMinuten();
                 lblCurrentDuration.Text = String.Format("Vandaag: {0} uur", DateEx.MinutesToString(total));
@@ -1417,10 +1417,10 @@ namespace Tijdschrijven.WinformUI
             if (ValidateStartStop())
             {
                 // is het met een minimizeonstart gedaan?
-                bool b = StartActiviteit((int)cmbTaak.SelectedValue, txtOmschrijving.Text, (int)cmbKlant.SelectedValue, cmbKlant.Text, (int)cmbProject.SelectedValue, cmbProject.Text, cmbTaak.Text);
+                bool gestart = StartActiviteit((int)cmbTaak.SelectedValue, txtOmschrijving.Text, (int)cmbKlant.SelectedValue, cmbKlant.Text, (int)cmbProject.SelectedValue, cmbProject.Text, cmbTaak.Text);
                 txtOmschrijving.Text = "";
 
-                if (_minimizeOnStart & b)
+                if (_minimizeOnStart & gestart)
                 {
                     this.Close();
                 }
