@@ -24,12 +24,12 @@ namespace Tijdschrijven.WinformUI
                 keys[i] = null;
         }
 
-        private void InitCombo(ComboBox cmb, DataSet _projecten, DataSet _taken)
+        private void InitCombo(ComboBox cmb, DataSet projecten, DataSet taken)
         {
             cmb.Items.Clear();
-            foreach (DataRow project in _projecten.Tables[0].Rows)
+            foreach (DataRow project in projecten.Tables[0].Rows)
             {
-                DataRow[] rows = _taken.Tables[0].Select(String.Format("ProjectId = {0}", ((int)project["Id"]).ToString()));
+                DataRow[] rows = taken.Tables[0].Select(String.Format("ProjectId = {0}", project["Id"]));
                 foreach (DataRow row in rows)
                 {                 
                 }                

@@ -1211,15 +1211,15 @@ namespace Tijdschrijven.WinformUI
                 {
                     if (_klantEnabled)
                         lblCurrentActivity.Text = String.Format("{0} {1} {2} - {3}",
-                            (string)set.Tables[0].Rows[0]["KlantNaam"],
-                            (string)set.Tables[0].Rows[0]["ProjectNaam"],
-                            (string)set.Tables[0].Rows[0]["TaakNaam"],
-                            (string)set.Tables[0].Rows[0]["Omschrijving"]);
+                            set.Tables[0].Rows[0]["KlantNaam"],
+                            set.Tables[0].Rows[0]["ProjectNaam"],
+                            set.Tables[0].Rows[0]["TaakNaam"],
+                            set.Tables[0].Rows[0]["Omschrijving"]);
                     else
                         lblCurrentActivity.Text = String.Format("{0} {1} - {2}",
-                            (string)set.Tables[0].Rows[0]["ProjectNaam"],
-                            (string)set.Tables[0].Rows[0]["TaakNaam"],
-                            (string)set.Tables[0].Rows[0]["Omschrijving"]);
+                            set.Tables[0].Rows[0]["ProjectNaam"],
+                            set.Tables[0].Rows[0]["TaakNaam"],
+                            set.Tables[0].Rows[0]["Omschrijving"]);
 
                     lblCurrentActivity.Text = lblCurrentActivity.Text.Replace("&", "&&");
 
@@ -1254,15 +1254,15 @@ namespace Tijdschrijven.WinformUI
                 {
                     if (_klantEnabled)
                         lblCurrentActivity.Text = String.Format("{0} {1} {2} - {3}",
-                            (string)rows[0]["KlantNaam"],
-                            (string)rows[0]["ProjectNaam"],
-                            (string)rows[0]["TaakNaam"],
-                            (string)rows[0]["Opmerkingen"]);
+                            rows[0]["KlantNaam"],
+                            rows[0]["ProjectNaam"],
+                            rows[0]["TaakNaam"],
+                            rows[0]["Opmerkingen"]);
                     else
                         lblCurrentActivity.Text = String.Format("{0} {1} - {2}",
-                            (string)rows[0]["ProjectNaam"],
-                            (string)rows[0]["TaakNaam"],
-                            (string)rows[0]["Opmerkingen"]);
+                            rows[0]["ProjectNaam"],
+                            rows[0]["TaakNaam"],
+                            rows[0]["Opmerkingen"]);
 
                     lblCurrentActivity.Text = lblCurrentActivity.Text.Replace("&", "&&");
 
@@ -1616,7 +1616,7 @@ namespace Tijdschrijven.WinformUI
 
         private void linkLabelWebsite_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            ProcessStartInfo psi = new ProcessStartInfo(String.Format("http://www.urenregistratie.example"));
+            ProcessStartInfo psi = new ProcessStartInfo("http://www.urenregistratie.example");
             // Mono op Linux opent een URL niet via de shell; daar opent xdg-open de browser.
             if (Environment.OSVersion.Platform == PlatformID.Unix)
                 psi = new ProcessStartInfo("xdg-open", psi.FileName);
@@ -1983,8 +1983,7 @@ namespace Tijdschrijven.WinformUI
             {
                 try
                 {
-                    DataTable mra = null;
-                    mra = _srv.GetMRActiviteiten(_gebruiker, _wachtwoord, CLIENTID);
+                    DataTable mra = _srv.GetMRActiviteiten(_gebruiker, _wachtwoord, CLIENTID);
 
                     _mra = new DataSet();
                     _mra.Tables.Add(mra);
@@ -2065,7 +2064,7 @@ namespace Tijdschrijven.WinformUI
             }
             catch
             {
-                _online = false; // error bij initialiseren oflle...
+                _online = false; // error bij initialiseren offline...
             }
         }
 
